@@ -16,6 +16,15 @@ namespace Supervisorio
 {
     public partial class frmTerminal : Form
     {
+        public frmTerminal()
+        {
+            InitializeComponent();
+
+            // Fill the port list now; tmrAtualizaTempo keeps it in step afterwards
+            RefreshComPortList();
+            EnableControls();
+        }
+
         /// <summary>
         /// No field backs this property; the radio buttons are the state, so Hex is reported only
         /// when rbHex is checked and any value other than Text checks rbHex.
@@ -179,6 +188,25 @@ namespace Supervisorio
             EnableControls();
         }
 
+        /// <summary> Enable/disable controls based on whether the port is open or not </summary>
+        private void EnableControls()
+        {
+            gbPortSettings.Enabled = !comport.IsOpen;
+            // switch4 writes to the port, so it needs an open one
+            switch4.Enabled = comport.IsOpen;
+
+            if (comport.IsOpen) btnOpenPort.Text = "&Fechar porta";
+            else btnOpenPort.Text = "&Abrir porta";
+        }
+
+        /// <summary> Show the state of the port's input lines </summary>
+        private void UpdatePinState()
+        {
+            chkCTS.Checked = comport.CtsHolding;
+            chkDSR.Checked = comport.DsrHolding;
+            chkCD.Checked = comport.CDHolding;
+        }
+
         /// <summary>
         /// "DES" is written only when the acquisition switch is on and the port is open. This tells
         /// the device to stop before the buffers are discarded and the port closed.
@@ -338,6 +366,7 @@ namespace Supervisorio
         }
         private void tmrAtualizaTempo_Tick(object sender, EventArgs e)
         {
+            RefreshComPortList();
         }
 
         /// <summary>

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.IO.Ports;
 using System.Windows.Forms;
 using NationalInstruments.UI;
@@ -7,6 +7,28 @@ namespace Supervisorio
 {
     public partial class frmTerminal  : Form
     {
+        Properties.Settings settings = Properties.Settings.Default;
+        int numsamples;
+        string txt_rec, txt_list;
+
+        // The first UL line sets the channel count and removes the unused time plots; the first
+        // UC line sets the axes.
+        int NumCh;
+        bool NumCh_Flag = true, Remove_Flag = true, flag_ajuste = false;
+
+        int qtde_data, qtde_data1;
+        string quant_dados;
+        bool Ativa_Tempo, Ativa_FFT, Ativa_PSD;
+        int Coeff_B_X, Coeff_B_Y, Coeff_B_Z;
+
+        int dd_Mu_acel, dd_Ms_acel, ed_Mu_acel, ed_Ms_acel, dt_Mu_acel, dt_Ms_acel, et_Mu_acel, et_Ms_acel;
+        int dd_Mu_dft, dd_Ms_dft, ed_Mu_dft, ed_Ms_dft, dt_Mu_dft, dt_Ms_dft, et_Mu_dft, et_Ms_dft;
+        int dd_Mu_psd, dd_Ms_psd, ed_Mu_psd, ed_Ms_psd, dt_Mu_psd, dt_Ms_psd, et_Mu_psd, et_Ms_psd;
+
+        string DataLost, SizeFifo, SampleFreq, SizeRam, SizeRom;
+        int ram1, rom1, ram_usada = 5000, rom_usada = 5000;
+        int indiceFT, valorFT, indiceBODE, valorBODE;
+        int Ajuste_Tempo, Ajuste_UC;
                
         /// <summary>
         /// Parses one colon-separated message and dispatches on the tag in the first field (UL, UF,
