@@ -1,0 +1,79 @@
+// Launcher for Mono on Linux, a stand-in for what Windows does for the program: Mono's SerialPort
+// never raises DataReceived, so a worker thread raises it, as Windows does, whenever new bytes
+// wait on the open port of the running form. On Windows, Supervisorio.exe runs alone.
+using System;
+using System.IO.Ports;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Launcher
+{
+    public static class SerialEvents
+    {
+        static readonly MethodInfo onDataReceived = typeof(SerialPort).GetMethod("OnDataReceived",
+            BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(SerialDataReceivedEventArgs) }, null);
+        static readonly ConstructorInfo newEventArgs = typeof(SerialDataReceivedEventArgs).GetConstructor(
+            BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(SerialData) }, null);
+
+        /// <summary> Raises port.DataReceived on the calling thread. </summary>
+        public static void Raise(SerialPort port)
+        {
+            try { onDataReceived.Invoke(port, new[] { newEventArgs.Invoke(new object[] { SerialData.Chars }) }); }
+            catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+        }
+
+        /// <summary>
+        /// Raises the event whenever more bytes wait than after the last event, so bytes that the
+        /// handler leaves unread raise nothing until new ones arrive.
+        /// </summary>
+        public static void Watch()
+        {
+            int waiting = 0;
+            while (true)
+            {
+                Thread.Sleep(10);
+                SerialPort port = OpenPort();
+                int now = BytesToRead(port);
+                if (now > waiting)
+                {
+                    Raise(port);
+                    now = BytesToRead(port);
+                }
+                waiting = now;
+            }
+        }
+
+        static int BytesToRead(SerialPort port)
+        {
+            try { return port != null && port.IsOpen ? port.BytesToRead : 0; }
+            catch (Exception e) when (e is InvalidOperationException || e is System.IO.IOException) { return 0; }
+        }
+
+        /// <summary> The port in the field comport of an open form, if it is open. </summary>
+        static SerialPort OpenPort()
+        {
+            try
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    FieldInfo field = form.GetType().GetField("comport", BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (field != null && ((SerialPort)field.GetValue(form)).IsOpen) return (SerialPort)field.GetValue(form);
+                }
+            }
+            catch (InvalidOperationException) { } // the list of forms changed meanwhile
+            return null;
+        }
+    }
+
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            new Thread(SerialEvents.Watch) { IsBackground = true }.Start();
+            typeof(Supervisorio.frmTerminal).Assembly.EntryPoint.Invoke(null, null);
+        }
+    }
+}
