@@ -25,8 +25,9 @@ namespace Launcher
         }
 
         /// <summary>
-        /// Raises the event whenever more bytes wait than after the last event, so bytes that the
-        /// handler leaves unread raise nothing until new ones arrive.
+        /// Raises the event when new bytes wait, and again while the handler goes on reading what
+        /// waits (Windows raises it as each line's bytes arrive, so each line gets its event);
+        /// bytes that the handler leaves unread raise nothing until new ones arrive.
         /// </summary>
         public static void Watch()
         {
@@ -39,9 +40,10 @@ namespace Launcher
                 if (now > waiting)
                 {
                     Raise(port);
-                    now = BytesToRead(port);
+                    int left = BytesToRead(port);
+                    waiting = left < now ? 0 : left;
                 }
-                waiting = now;
+                else waiting = now;
             }
         }
 
