@@ -3,8 +3,8 @@
  * the port with the chosen settings, and logs incoming newline-terminated text. Knob and switch
  * handlers rescale graph axes and set the flags that choose which graphs are active. The
  * acquisition switch sends "LIG" or "DES" over the port and locks the port and settings controls
- * while it is on. The exit path sends "DES" first when acquisition is on, then clears both buffers
- * and closes the port.
+ * while it is on. The exit path clears both buffers, then sends "DES" when acquisition is on and
+ * closes the port.
  */
 using System;
 using System.Collections.Generic;
@@ -209,21 +209,22 @@ namespace Supervisorio
 
         /// <summary>
         /// "DES" is written only when the acquisition switch is on and the port is open. This tells
-        /// the device to stop before the buffers are discarded and the port closed.
+        /// the device to stop before the port is closed; the buffers are discarded before it, so
+        /// that "DES" is not discarded with them.
         /// </summary>
         private void btnSair_Click(object sender, EventArgs e)
         {
             btnSair.Text = "&Sair";
-            if ((switch4.Value == true) && (comport.IsOpen == true))
-            {
-                comport.Write("DES");
-            }
             if (comport.IsOpen)
             {
                 comport.DiscardInBuffer();
                 comport.DiscardOutBuffer();
-                comport.Close();
             }
+            if ((switch4.Value == true) && (comport.IsOpen == true))
+            {
+                comport.Write("DES");
+            }
+            if (comport.IsOpen) comport.Close();
             this.Close();
         }
 
