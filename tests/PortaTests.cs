@@ -2,6 +2,7 @@ using System;
 using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
@@ -66,12 +67,14 @@ namespace Supervisorio.Tests
             using (var janela = new Janela())
             {
                 janela.Na(() => janela.Campo<ComboBox>("cmbPortName").Text = "/dev/ttyUSB7");
-                janela.Form.BeginInvoke(new Action(janela.Campo<Button>("btnOpenPort").PerformClick));
+                var clicou = new ManualResetEventSlim();
+                janela.Form.BeginInvoke(new Action(() => { janela.Campo<Button>("btnOpenPort").PerformClick(); clicou.Set(); }));
                 Form mensagem = null;
-                Placa.Esperar(() => (mensagem = Janela.Abertas().FirstOrDefault(f => f.Text == "Porta COM indisponível")) != null);
+                Placa.Esperar(() => (mensagem = Janela.Abertas().FirstOrDefault(f => f.Text == "Porta COM indisponível" && f.Visible)) != null);
                 janela.Na(mensagem.Close);
+                Assert.True(clicou.Wait(5000));
 
-                Placa.Esperar(() => janela.Na(() => janela.Campo<GroupBox>("gbPortSettings").Enabled));
+                Assert.True(janela.Campo<GroupBox>("gbPortSettings").Enabled);
                 Assert.False(janela.Porta.IsOpen);
                 Assert.False(janela.Campo<Switch>("switch4").Enabled);
                 Assert.Equal("&Abrir porta", janela.Campo<Button>("btnOpenPort").Text);
