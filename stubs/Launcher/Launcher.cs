@@ -61,7 +61,8 @@ namespace Launcher
                 foreach (Form form in Application.OpenForms)
                 {
                     FieldInfo field = form.GetType().GetField("comport", BindingFlags.Instance | BindingFlags.NonPublic);
-                    if (field != null && ((SerialPort)field.GetValue(form)).IsOpen) return (SerialPort)field.GetValue(form);
+                    SerialPort port = field == null ? null : (SerialPort)field.GetValue(form);
+                    if (port != null && port.IsOpen) return port;
                 }
             }
             catch (InvalidOperationException) { } // the list of forms changed meanwhile
