@@ -76,15 +76,18 @@ namespace Supervisorio
 
                         // The thresholds skip 3, and so do the switch cases below, so the plot for
                         // a given channel is cleared only when NumCh reaches its rank in this
-                        // list. For example, NumCh 4 clears ddMu, ddMs and edMu.
-                        if(NumCh >= 1) { ddMuPlot.ClearData(); }
-                        if(NumCh >= 2) { ddMsPlot.ClearData(); }
-                        if(NumCh >= 4) { edMuPlot.ClearData(); }
-                        if(NumCh >= 5) { edMsPlot.ClearData(); }
-                        if(NumCh >= 6) { dtMuPlot.ClearData(); }
-                        if(NumCh >= 7) { dtMsPlot.ClearData(); }
-                        if(NumCh >= 8) { etMuPlot.ClearData(); }
-                        if(NumCh >= 9) { etMsPlot.ClearData(); }
+                        // list. For example, NumCh 4 clears ddMu, ddMs and edMu. The plots are
+                        // cleared on the UI thread, as the appends below are.
+                        waveformGraph1.Invoke(new EventHandler(delegate {
+                            if(NumCh >= 1) { ddMuPlot.ClearData(); }
+                            if(NumCh >= 2) { ddMsPlot.ClearData(); }
+                            if(NumCh >= 4) { edMuPlot.ClearData(); }
+                            if(NumCh >= 5) { edMsPlot.ClearData(); }
+                            if(NumCh >= 6) { dtMuPlot.ClearData(); }
+                            if(NumCh >= 7) { dtMsPlot.ClearData(); }
+                            if(NumCh >= 8) { etMuPlot.ClearData(); }
+                            if(NumCh >= 9) { etMsPlot.ClearData(); }
+                        }));
 
 
                     }
@@ -470,8 +473,10 @@ namespace Supervisorio
 
                     // led1 on and led2 off mark that data is flowing. The UD branch swaps them
                     // back.
-                    led1.Value = true;
-                    led2.Value = false;
+                    led1.Invoke(new EventHandler(delegate {
+                        led1.Value = true;
+                        led2.Value = false;
+                    }));
 
                     // qtde_data1 limits and resets the time plot, while qtde_data feeds the
                     // displayed count in quant_dados. Both go back to zero on UD.
@@ -577,8 +582,10 @@ namespace Supervisorio
 
 
 
-                    led1.Value = true;
-                    led2.Value = false;
+                    led1.Invoke(new EventHandler(delegate {
+                        led1.Value = true;
+                        led2.Value = false;
+                    }));
 
 
 
@@ -676,8 +683,10 @@ namespace Supervisorio
 
 
 
-                    led1.Value = true;
-                    led2.Value = false;
+                    led1.Invoke(new EventHandler(delegate {
+                        led1.Value = true;
+                        led2.Value = false;
+                    }));
 
 
 
@@ -834,8 +843,10 @@ namespace Supervisorio
                     SizeRam = txtSplit[4];
                     SizeRom = txtSplit[5];
 
-                    led1.Value = true;
-                    led2.Value = false;
+                    led1.Invoke(new EventHandler(delegate {
+                        led1.Value = true;
+                        led2.Value = false;
+                    }));
 
 
 
@@ -904,8 +915,10 @@ namespace Supervisorio
                     comport.DiscardInBuffer();
                     comport.DiscardOutBuffer();
                     
-                    led2.Value = true;
-                    led1.Value = false;
+                    led2.Invoke(new EventHandler(delegate {
+                        led2.Value = true;
+                        led1.Value = false;
+                    }));
 
                     comport.Write("REC");
 
@@ -934,24 +947,28 @@ namespace Supervisorio
 
                     // The FFT and PSD plots are cleared on every UC message, but the axis ranges
                     // below are set only once.
-                    if(NumCh >= 1) { ddMuPlotFFT.ClearData(); }
-                    if(NumCh >= 2) { ddMsPlotFFT.ClearData(); }
-                    if(NumCh >= 4) { edMuPlotFFT.ClearData(); }
-                    if(NumCh >= 5) { edMsPlotFFT.ClearData(); }
-                    if(NumCh >= 6) { dtMuPlotFFT.ClearData(); }
-                    if(NumCh >= 7) { dtMsPlotFFT.ClearData(); }
-                    if(NumCh >= 8) { etMuPlotFFT.ClearData(); }
-                    if(NumCh >= 9) { etMsPlotFFT.ClearData(); }
+                    waveformGraph2.Invoke(new EventHandler(delegate {
+                        if(NumCh >= 1) { ddMuPlotFFT.ClearData(); }
+                        if(NumCh >= 2) { ddMsPlotFFT.ClearData(); }
+                        if(NumCh >= 4) { edMuPlotFFT.ClearData(); }
+                        if(NumCh >= 5) { edMsPlotFFT.ClearData(); }
+                        if(NumCh >= 6) { dtMuPlotFFT.ClearData(); }
+                        if(NumCh >= 7) { dtMsPlotFFT.ClearData(); }
+                        if(NumCh >= 8) { etMuPlotFFT.ClearData(); }
+                        if(NumCh >= 9) { etMsPlotFFT.ClearData(); }
+                    }));
                     
 
-                    if(NumCh >= 1) { ddMuPlotPSD.ClearData(); }
-                    if(NumCh >= 2) { ddMsPlotPSD.ClearData(); }
-                    if(NumCh >= 4) { edMuPlotPSD.ClearData(); }
-                    if(NumCh >= 5) { edMsPlotPSD.ClearData(); }
-                    if(NumCh >= 6) { dtMuPlotPSD.ClearData(); }
-                    if(NumCh >= 7) { dtMsPlotPSD.ClearData(); }
-                    if(NumCh >= 8) { etMuPlotPSD.ClearData(); }
-                    if(NumCh >= 9) { etMsPlotPSD.ClearData(); }
+                    waveformGraph3.Invoke(new EventHandler(delegate {
+                        if(NumCh >= 1) { ddMuPlotPSD.ClearData(); }
+                        if(NumCh >= 2) { ddMsPlotPSD.ClearData(); }
+                        if(NumCh >= 4) { edMuPlotPSD.ClearData(); }
+                        if(NumCh >= 5) { edMsPlotPSD.ClearData(); }
+                        if(NumCh >= 6) { dtMuPlotPSD.ClearData(); }
+                        if(NumCh >= 7) { dtMsPlotPSD.ClearData(); }
+                        if(NumCh >= 8) { etMuPlotPSD.ClearData(); }
+                        if(NumCh >= 9) { etMsPlotPSD.ClearData(); }
+                    }));
 
 
 
@@ -961,79 +978,82 @@ namespace Supervisorio
                     if (flag_ajuste == false)
                     {
                         flag_ajuste = true;
+                        // The axes belong to the UI thread, so their ranges are set through Invoke.
+                        waveformGraph1.Invoke(new EventHandler(delegate {
 
-                        // The upper limit halves with the size: 512 gives 50, 256 gives 25, 128
-                        // gives 12.5 and 64 gives 6.25, which is size / 10.24. Any other size
-                        // leaves the axis as it was.
-                        if (X_ScaleFFT == 512)
-                        {
-                            waveformGraph2.XAxes[0].Range = new Range(0, 50);
-                        }
-                        if (X_ScaleFFT == 256)
-                        {
-                            waveformGraph2.XAxes[0].Range = new Range(0, 25);
-                        }
-                        if (X_ScaleFFT == 128)
-                        {
-                            waveformGraph2.XAxes[0].Range = new Range(0, 12.5);
-                        }
-                        if (X_ScaleFFT == 64)
-                        {
-                            waveformGraph2.XAxes[0].Range = new Range(0, 6.25);
-                        }
+                            // The upper limit halves with the size: 512 gives 50, 256 gives 25, 128
+                            // gives 12.5 and 64 gives 6.25, which is size / 10.24. Any other size
+                            // leaves the axis as it was.
+                            if (X_ScaleFFT == 512)
+                            {
+                                waveformGraph2.XAxes[0].Range = new Range(0, 50);
+                            }
+                            if (X_ScaleFFT == 256)
+                            {
+                                waveformGraph2.XAxes[0].Range = new Range(0, 25);
+                            }
+                            if (X_ScaleFFT == 128)
+                            {
+                                waveformGraph2.XAxes[0].Range = new Range(0, 12.5);
+                            }
+                            if (X_ScaleFFT == 64)
+                            {
+                                waveformGraph2.XAxes[0].Range = new Range(0, 6.25);
+                            }
                         
-                        // The PSD axis uses the same size-to-range mapping as the FFT axis, so the
-                        // two spectra line up.
-                        if (X_ScaleFFT == 512)
-                        {
-                            waveformGraph3.XAxes[0].Range = new Range(0, 50);
-                        }
-                        if (X_ScaleFFT == 256)
-                        {
-                            waveformGraph3.XAxes[0].Range = new Range(0, 25);
-                        }
-                        if (X_ScaleFFT == 128)
-                        {
-                            waveformGraph3.XAxes[0].Range = new Range(0, 12.5);
-                        }
-                        if (X_ScaleFFT == 64)
-                        {
-                            waveformGraph3.XAxes[0].Range = new Range(0, 6.25);
-                        }
+                            // The PSD axis uses the same size-to-range mapping as the FFT axis, so the
+                            // two spectra line up.
+                            if (X_ScaleFFT == 512)
+                            {
+                                waveformGraph3.XAxes[0].Range = new Range(0, 50);
+                            }
+                            if (X_ScaleFFT == 256)
+                            {
+                                waveformGraph3.XAxes[0].Range = new Range(0, 25);
+                            }
+                            if (X_ScaleFFT == 128)
+                            {
+                                waveformGraph3.XAxes[0].Range = new Range(0, 12.5);
+                            }
+                            if (X_ScaleFFT == 64)
+                            {
+                                waveformGraph3.XAxes[0].Range = new Range(0, 6.25);
+                            }
 
 
 
-                        // The time axis is sized to exactly the received value when it is one of
-                        // the listed lengths (563, or a power of two from 1024 to 32768). Any
-                        // other value leaves the range unchanged.
-                        if (Ajuste_Tempo == 563)
-                        {
-                            waveformGraph1.XAxes[0].Range = new Range (0, 563);
-                        }
-                        if (Ajuste_Tempo == 1024)
-                        {
-                            waveformGraph1.XAxes[0].Range = new Range (0, 1024);
-                        }
-                        if (Ajuste_Tempo == 2048)
-                        {
-                            waveformGraph1.XAxes[0].Range = new Range (0, 2048);
-                        }
-                        if (Ajuste_Tempo == 4096)
-                        {
-                            waveformGraph1.XAxes[0].Range = new Range (0, 4096);
-                        }
-                        if (Ajuste_Tempo == 8192)
-                        {
-                            waveformGraph1.XAxes[0].Range = new Range (0, 8192);
-                        }
-                        if (Ajuste_Tempo == 16384)
-                        {
-                            waveformGraph1.XAxes[0].Range = new Range (0, 16384);
-                        }
-                        if (Ajuste_Tempo == 32768)
-                        {
-                            waveformGraph1.XAxes[0].Range = new Range (0, 32768);
-                        }
+                            // The time axis is sized to exactly the received value when it is one of
+                            // the listed lengths (563, or a power of two from 1024 to 32768). Any
+                            // other value leaves the range unchanged.
+                            if (Ajuste_Tempo == 563)
+                            {
+                                waveformGraph1.XAxes[0].Range = new Range (0, 563);
+                            }
+                            if (Ajuste_Tempo == 1024)
+                            {
+                                waveformGraph1.XAxes[0].Range = new Range (0, 1024);
+                            }
+                            if (Ajuste_Tempo == 2048)
+                            {
+                                waveformGraph1.XAxes[0].Range = new Range (0, 2048);
+                            }
+                            if (Ajuste_Tempo == 4096)
+                            {
+                                waveformGraph1.XAxes[0].Range = new Range (0, 4096);
+                            }
+                            if (Ajuste_Tempo == 8192)
+                            {
+                                waveformGraph1.XAxes[0].Range = new Range (0, 8192);
+                            }
+                            if (Ajuste_Tempo == 16384)
+                            {
+                                waveformGraph1.XAxes[0].Range = new Range (0, 16384);
+                            }
+                            if (Ajuste_Tempo == 32768)
+                            {
+                                waveformGraph1.XAxes[0].Range = new Range (0, 32768);
+                            }
+                        }));
 
 
 

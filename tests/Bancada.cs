@@ -63,7 +63,8 @@ namespace Supervisorio.Tests
             Ui = new Thread(() => typeof(frmTerminal).Assembly.EntryPoint.Invoke(null, null));
             Ui.SetApartmentState(ApartmentState.STA);
             Ui.Start();
-            Placa.Esperar(() => Abertas().OfType<frmTerminal>().Any(f => f.IsHandleCreated));
+            // InvokeRequired turns true once the handle is made and tied to the UI thread
+            Placa.Esperar(() => Abertas().OfType<frmTerminal>().Any(f => f.InvokeRequired));
             Form = Abertas().OfType<frmTerminal>().Single();
         }
 

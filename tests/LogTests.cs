@@ -18,9 +18,15 @@ namespace Supervisorio.Tests
         {
             this.placa = placa;
             janela.AbrirPorta();
+            // A control that Log touches off its UI thread throws, as on Windows under a debugger.
+            Control.CheckForIllegalCrossThreadCalls = true;
         }
 
-        public void Dispose() { janela.Dispose(); }
+        public void Dispose()
+        {
+            Control.CheckForIllegalCrossThreadCalls = false;
+            janela.Dispose();
+        }
 
         void Recebe(params string[] linhas) { foreach (string linha in linhas) janela.Recebe(placa, linha); }
         double[] Dados(string plot) { return janela.Na(() => janela.Campo<WaveformPlot>(plot).GetYData()); }
