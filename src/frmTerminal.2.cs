@@ -259,10 +259,10 @@ namespace Supervisorio
             // 10.
             ram1 = (ram_usada / (ram1 * 10));
             rom1 = (rom_usada / (rom1 * 10));
-            SizeRam = (ram1).ToString();
-            SizeRom = (rom1).ToString();
-            label12.Text = SizeRam;
-            label13.Text = SizeRom;
+            // The ratio is shown only: SizeRam and SizeRom keep the sizes the board sent, so a
+            // second click shows the same ratio.
+            label12.Text = (ram1).ToString();
+            label13.Text = (rom1).ToString();
         }
 
         /// <summary>

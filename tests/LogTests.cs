@@ -107,9 +107,12 @@ namespace Supervisorio.Tests
         {
             Recebe("UL:1:0:x", "UL:1:0:x", "UP:3:64:100:50:40:x");
             placa.Recebe("000");
-            janela.Clicar("button2");
-            Assert.Equal(new[] { "2", "3", "64", "100", "10", "12" },
-                new[] { "label1", "label4", "label6", "label8", "label12", "label13" }.Select(Texto));
+            for (int clique = 0; clique < 2; clique++)
+            {
+                janela.Clicar("button2");
+                Assert.Equal(new[] { "2", "3", "64", "100", "10", "12" },
+                    new[] { "label1", "label4", "label6", "label8", "label12", "label13" }.Select(Texto));
+            }
             Assert.True(janela.Campo<Label>("label13").Visible);
         }
 
