@@ -56,9 +56,13 @@ namespace Supervisorio
             if (CurrentDataMode == DataMode.Text)
             {
                 // ReadTo blocks until a newline arrives and returns the text without the newline,
-                // so each log entry is one device line.
-                string str = comport.ReadTo("\n");
-                Log(LogMsgType.Incoming, str);
+                // so each log entry is one device line. Lines that arrived together are all read
+                // in this one event.
+                do
+                {
+                    string str = comport.ReadTo("\n");
+                    Log(LogMsgType.Incoming, str);
+                } while (comport.IsOpen && comport.BytesToRead > 0);
             }
         }
 
@@ -267,13 +271,13 @@ namespace Supervisorio
 
         /// <summary>
         /// Sets the top of the Y range of both graphs to the knob value truncated to an integer;
-        /// zero becomes 1 so the range is never empty.
+        /// a value below 1 becomes 1 so the range is never empty.
         /// </summary>
         private void knob1_AfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
         {
             double d;
             d = knob1.Value;
-            if (d == 0) d = 1;
+            if (d < 1) d = 1;
             waveformGraph2.YAxes[0].Range = new NationalInstruments.UI.Range(0, (int)d);
             waveformGraph3.YAxes[0].Range = new NationalInstruments.UI.Range(0, (int)d);
         }
@@ -282,7 +286,7 @@ namespace Supervisorio
         {
             double x;
             x = knob2.Value;
-            if (x == 0) x = 1;
+            if (x < 1) x = 1;
             // An unset Ajuste_UC is treated as 512, which makes the divisor below 1.
             if (Ajuste_UC == 0) Ajuste_UC = 512;
             // The primary X range ends at x divided by 512 / Ajuste_UC: with Ajuste_UC 256 and x

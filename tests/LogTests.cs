@@ -58,7 +58,11 @@ namespace Supervisorio.Tests
         public void ULParaDeDesenharEm562PontosMasContaTodos()
         {
             placa.Enviar(string.Concat(Enumerable.Repeat("UL:1:7:x\n", 563)));
-            for (int i = 0; i < 563; i++) Launcher.SerialEvents.Raise(janela.Porta);
+            Placa.Esperar(() =>
+            {
+                if (janela.Porta.BytesToRead > 0) Launcher.SerialEvents.Raise(janela.Porta);
+                return janela.Campo<string>("quant_dados") == "563";
+            });
             Assert.Equal(562, Dados("ddMuPlot").Length);
             Assert.Equal("563", janela.Campo<string>("quant_dados"));
         }

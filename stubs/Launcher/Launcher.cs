@@ -26,8 +26,7 @@ namespace Launcher
 
         /// <summary>
         /// Raises the event when new bytes wait, and again while the handler goes on reading what
-        /// waits (Windows raises it as each line's bytes arrive, so each line gets its event);
-        /// bytes that the handler leaves unread raise nothing until new ones arrive.
+        /// waits; bytes that the handler leaves unread raise nothing until new ones arrive.
         /// </summary>
         public static void Watch()
         {
