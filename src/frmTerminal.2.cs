@@ -223,12 +223,12 @@ namespace Supervisorio
             {
                 comport.DiscardInBuffer();
                 comport.DiscardOutBuffer();
+                if (switch4.Value == true)
+                {
+                    comport.Write("DES");
+                }
+                comport.Close();
             }
-            if ((switch4.Value == true) && (comport.IsOpen == true))
-            {
-                comport.Write("DES");
-            }
-            if (comport.IsOpen) comport.Close();
             this.Close();
         }
 
