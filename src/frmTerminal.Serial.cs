@@ -248,8 +248,8 @@ namespace Supervisorio
             label4.Text = DataLost;
             label6.Text = SizeFifo;
             label8.Text = SampleFreq;
-            ram1 = (int)Convert.ToInt32(SizeRam);
-            rom1 = (int)Convert.ToInt32(SizeRom);
+            ram1 = Convert.ToInt32(SizeRam);
+            rom1 = Convert.ToInt32(SizeRom);
             // A zero size is replaced by 1 so the division below cannot divide by zero.
             if (ram1 == 0)
             {
@@ -265,8 +265,8 @@ namespace Supervisorio
             rom1 = (rom_usada / (rom1 * 10));
             // The ratio is shown only: SizeRam and SizeRom keep the sizes the board sent, so a
             // second click shows the same ratio.
-            label12.Text = (ram1).ToString();
-            label13.Text = (rom1).ToString();
+            label12.Text = ram1.ToString();
+            label13.Text = rom1.ToString();
         }
 
         /// <summary>
