@@ -922,9 +922,8 @@ namespace Supervisorio
 
                     comport.Write("REC");
 
-                    // Both branches of this if do the same thing, so the two counters are reset
-                    // unconditionally whichever branch runs.
-                    if (qtde_data1 != 0) { qtde_data1 = 0; qtde_data = 0; } else { qtde_data1 = 0; qtde_data = 0; }
+                    qtde_data1 = 0;
+                    qtde_data = 0;
                 }
                 #endregion
 
