@@ -94,9 +94,10 @@ namespace Supervisorio
 
 
                     // Samples are appended only while the time display is enabled and fewer than
-                    // 562 messages have been counted, which caps each time plot at 562 points per
-                    // acquisition. The counters below still advance even when nothing is plotted.
-                    if (Ativa_Tempo == false && qtde_data1 < 562)
+                    // numsamples messages have been counted, which caps each time plot at that
+                    // many points per acquisition (the Samples setting, 562 unless changed). The
+                    // counters below still advance even when nothing is plotted.
+                    if (Ativa_Tempo == false && qtde_data1 < numsamples)
                     {
 
 
