@@ -350,8 +350,7 @@ namespace Supervisorio
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            Form2 t2 = new Form2();
-            t2.Show();
+            new Form2().Show();
         }
         /// <summary>
         /// Sets the X, Y and Z coefficients for the chosen accelerometer model; text matching no
